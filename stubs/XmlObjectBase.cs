@@ -1,4 +1,6 @@
 // Stands in for the LiquidTechnologies runtime (LiquidTechnologies.Runtime.Silverlight50), which no registry serves.
+using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -93,6 +95,8 @@ namespace LiquidTechnologies.Runtime.Silverlight50
 		#endregion
 
 		#region Restrictions
+		private static readonly ConcurrentDictionary<Type, List<PropertyInfo>> _elementProperties = new ConcurrentDictionary<Type, List<PropertyInfo>>();
+
 		/// <summary>
 		/// Checks a value against the type of the element property at the index, counted in declaration order.
 		/// </summary>
@@ -110,7 +114,7 @@ namespace LiquidTechnologies.Runtime.Silverlight50
 		/// </summary>
 		private List<PropertyInfo> ElementProperties()
 		{
-			return GetType().GetProperties().Where(p => p.GetCustomAttributes().OfType<IElementInfo>().Any()).OrderBy(p => p.MetadataToken).ToList();
+			return _elementProperties.GetOrAdd(GetType(), type => type.GetProperties().Where(p => p.GetCustomAttributes().OfType<IElementInfo>().Any()).OrderBy(p => p.MetadataToken).ToList());
 		}
 		#endregion
 	}
