@@ -76,9 +76,9 @@ namespace LiquidTechnologies.Runtime.Silverlight50
 		public void FromXmlElement(XElement xmlParent, XmlSerializationContext context)
 		{
 			_elementName = xmlParent.Name.LocalName;
-			foreach (PropertyInfo property in ElementProperties())
+			foreach ((PropertyInfo Property, IElementInfo Info) element in ElementProperties())
 			{
-				property.GetCustomAttributes().OfType<IElementInfo>().Single().Read(this, property, xmlParent, context);
+				element.Info.Read(this, element.Property, xmlParent, context);
 			}
 		}
 
@@ -95,14 +95,14 @@ namespace LiquidTechnologies.Runtime.Silverlight50
 		#endregion
 
 		#region Restrictions
-		private static readonly ConcurrentDictionary<Type, List<PropertyInfo>> _elementProperties = new ConcurrentDictionary<Type, List<PropertyInfo>>();
+		private static readonly ConcurrentDictionary<Type, List<(PropertyInfo Property, IElementInfo Info)>> _elementProperties = new ConcurrentDictionary<Type, List<(PropertyInfo Property, IElementInfo Info)>>();
 
 		/// <summary>
 		/// Checks a value against the type of the element property at the index, counted in declaration order.
 		/// </summary>
 		protected void CheckElementRestriction(int index, object value)
 		{
-			ElementInfoSeqPrimMndAttribute info = ElementProperties()[index].GetCustomAttribute<ElementInfoSeqPrimMndAttribute>();
+			ElementInfoSeqPrimMndAttribute info = ElementProperties()[index].Info as ElementInfoSeqPrimMndAttribute;
 			if (info != null)
 			{
 				info.Check(value);
@@ -110,11 +110,12 @@ namespace LiquidTechnologies.Runtime.Silverlight50
 		}
 
 		/// <summary>
-		/// The properties that map elements, in the order they are declared.
+		/// The properties that map elements, each with its element's attribute, in the order they are declared.
 		/// </summary>
-		private List<PropertyInfo> ElementProperties()
+		private List<(PropertyInfo Property, IElementInfo Info)> ElementProperties()
 		{
-			return _elementProperties.GetOrAdd(GetType(), type => type.GetProperties().Where(p => p.GetCustomAttributes().OfType<IElementInfo>().Any()).OrderBy(p => p.MetadataToken).ToList());
+			return _elementProperties.GetOrAdd(GetType(), type => type.GetProperties().OrderBy(p => p.MetadataToken)
+				.SelectMany(p => p.GetCustomAttributes().OfType<IElementInfo>().Select(info => (p, info))).ToList());
 		}
 		#endregion
 	}
