@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml;
 using LiquidTechnologies.Runtime.Silverlight50;
 using Zalrevel.CPRCardDataLib;
 
@@ -36,6 +37,11 @@ namespace Zalrevel.CPRCardDataLib.Example
 			catch (TypeInitializationException e) when (e.InnerException is LtException)
 			{
 				Console.Error.WriteLine(e.InnerException.Message);
+				return 1;
+			}
+			catch (Exception e) when (e is LtException || e is XmlException)
+			{
+				Console.Error.WriteLine(e.Message);
 				return 1;
 			}
 		}

@@ -4,6 +4,7 @@ using System.Text;
 using LiquidTechnologies.Runtime.Silverlight50;
 using Xunit;
 using Zalrevel.CPRCardDataLib;
+using Zalrevel.CPRCardDataLib.Example;
 
 namespace Zalrevel.CPRCardDataLib.Tests
 {
@@ -41,6 +42,17 @@ namespace Zalrevel.CPRCardDataLib.Tests
 			Assert.StartsWith("Failed load the element Card:.", unknown.Message);
 			LtException otherNamespace = Assert.Throws<LtException>(() => ClassFactory.FromXml("<CPRCardData " + xsi + " xmlns:c='urn:cards' xsi:type='c:SessionType'/>"));
 			Assert.StartsWith("Failed load the element SessionType:urn:cards.", otherNamespace.Message);
+		}
+
+		[Fact]
+		public void TheExampleReportsACardItCannotRead()
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, "<Card><Session/></Card>");
+			Assert.Equal(1, Program.Main(new[] { path }));
+			File.WriteAllText(path, "<CPRCardData><Session>");
+			Assert.Equal(1, Program.Main(new[] { path }));
+			File.Delete(path);
 		}
 	}
 }
