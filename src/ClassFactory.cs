@@ -15,9 +15,7 @@ namespace Zalrevel.CPRCardDataLib
 	    static ClassFactory()
 	    {
 			_nsMap = new Dictionary<string, Dictionary<string, Type>>();
-			Dictionary<string, Type> innerMap = null;
-			
-			innerMap = new Dictionary<string, Type>();
+			Dictionary<string, Type> innerMap = new Dictionary<string, Type>();
 			innerMap.Add(@"CPRCardData", typeof(Zalrevel.CPRCardDataLib.CPRCardData));
 			innerMap.Add(@"SessionType", typeof(Zalrevel.CPRCardDataLib.SessionType));
 			_nsMap.Add(@"", innerMap);
@@ -75,9 +73,7 @@ namespace Zalrevel.CPRCardDataLib
 		/// </summary>
 		public static XmlObjectBase FromXmlElement(XElement xmlParent, XmlSerializationContext context)
 		{
-			XmlObjectBase objOut = null;
-
-			string localName = null, namespaceUri = null;
+			string localName, namespaceUri;
 			if (ClassFactoryHelper.GetElementType(xmlParent) == "")
 			{
 				localName = xmlParent.Name.LocalName;
@@ -88,7 +84,7 @@ namespace Zalrevel.CPRCardDataLib
 				localName = ClassFactoryHelper.GetElementType(xmlParent);
 				namespaceUri = ClassFactoryHelper.GetElementTypeNamespaceUri(xmlParent);
 			}
-            objOut = ClassFactoryHelper.CreateObject(_nsMap, localName, namespaceUri, context);
+            XmlObjectBase objOut = ClassFactoryHelper.CreateObject(_nsMap, localName, namespaceUri, context);
 			if (objOut == null)
 			{
 				throw new LtException(string.Format("Failed load the element {0}:{1}. No appropriate class exists to load the data into. Ensure that the XML document complies with the schema.", localName, namespaceUri));
