@@ -44,8 +44,7 @@ namespace Zalrevel.CPRCardDataLib
 		public static List<string> SessionTypeTypeNames()
 		{
 			List<string> names = new List<string>();
-			Type enumType = typeof(SessionTypeType);
-			foreach (SessionTypeType value in EnumHelper.GetValues(enumType))
+			foreach (SessionTypeType value in EnumHelper.GetValues(typeof(SessionTypeType)))
 			{
 				names.Add(SessionTypeTypeToString(value));
 			}
@@ -89,8 +88,7 @@ namespace Zalrevel.CPRCardDataLib
 		public static List<string> PatientTypeNames()
 		{
 			List<string> names = new List<string>();
-			Type enumType = typeof(PatientType);
-			foreach (PatientType value in EnumHelper.GetValues(enumType))
+			foreach (PatientType value in EnumHelper.GetValues(typeof(PatientType)))
 			{
 				names.Add(PatientTypeToString(value));
 			}
@@ -142,8 +140,7 @@ namespace Zalrevel.CPRCardDataLib
 		public static List<string> SurfaceTypeNames()
 		{
 			List<string> names = new List<string>();
-			Type enumType = typeof(SurfaceType);
-			foreach (SurfaceType value in EnumHelper.GetValues(enumType))
+			foreach (SurfaceType value in EnumHelper.GetValues(typeof(SurfaceType)))
 			{
 				names.Add(SurfaceTypeToString(value));
 			}
@@ -166,8 +163,7 @@ namespace Zalrevel.CPRCardDataLib
 				{
 					if (field.IsLiteral)
 					{
-						object value = field.GetValue(enumType);
-						values.Add(value);
+						values.Add(field.GetValue(enumType));
 					}
 				}
 				return values.ToArray();
